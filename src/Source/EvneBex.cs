@@ -81,6 +81,14 @@ namespace EvneBex
 			public string Description;
 			public string Target;
 			public System.Drawing.Rectangle Bounds;
+			public MenuButton(string Caption,string Description,string Target)
+			{
+				this.Number=Buttons.Count+1;
+				this.Caption=Caption;
+				this.Description=Description;
+				this.Target=Target;
+				this.Bounds=new System.Drawing.Rectangle();
+			}
 		}
 		
 		public MenuBuilderForm2()
@@ -257,6 +265,36 @@ namespace EvneBex
 				DisplayedFormat=RecentFormat;
 			LoadForm();
 		}
+		private void LoadForm()
+		{
+			int PageHeight=AddButtonOffsetY+AddButtonHeight+2*GridSpacingY;
+			MenuPreview.Size=new Size(PageLayoutWidth+2*AddPageNumber,DisplayedFormat.Count*(PageHeight+AddPageNumber)+AddPageNumber);
+			PreviewBitmap=new Bitmap(MenuPreview.Width,MenuPreview.Height);
+			Graphics g=Graphics.FromImage(PreviewBitmap);
+			StringFormat sf=new StringFormat();
+			sf.Alignment=StringAlignment.Center;
+			sf.LineAlignment=StringAlignment.Center;
+			for (int count=0;count<DisplayedFormat.Count;count++)
+			{
+				MenuPage2 Page=(MenuPage2)DisplayedFormat[count];
+				Rectangle PageBounds=new Rectangle(AddPageNumber,AddPageNumber+count*(PageHeight+AddPageNumber),PageLayoutWidth,PageHeight);
+				g.FillRectangle(Brushes.Navy,PageBounds);
+				g.DrawRectangle(Pens.Black,PageBounds);
+				g.DrawString(Page.Title,Font,Brushes.White,new Rectangle(PageBounds.X,PageBounds.Y,PageBounds.Width,AddButtonOffsetY),sf);
+				for (int i=0;i<6;i++)
+				{
+					MenuButton PageButton=Page.Buttons[i];
+					g.DrawRectangle(Pens.White,PageButton.Bounds);
+					if (PageButton.Number>1)
+					{
+						g.DrawString(PageButton.Caption,Font,Brushes.White,PageButton.Bounds,sf);
+					}
+				}
+			}
+			g.Dispose();
+			MenuPreview.BackgroundImage=PreviewBitmap;
+			PageCount.Text="Pages: "+DisplayedFormat.Count.ToString();
+		}
 		private void AddButton(string Caption,string Description,string Target)
 		{
 			Buttons.Add(new MenuButton(Caption,Description,Target));
@@ -338,6 +376,32 @@ namespace EvneBex
 			AddButton(StringDecoder.DecodeString("",517489481),StringDecoder.DecodeString("",1670054034),StringDecoder.DecodeString("",1071054620));
 			AddButton(StringDecoder.DecodeString("",683925334),StringDecoder.DecodeString("",1260435122),StringDecoder.DecodeString("",488675779));
 			AddButton(StringDecoder.DecodeString("",1853370061),StringDecoder.DecodeString("",1979610988),StringDecoder.DecodeString("",261433495));
+		}
+		private void AddPage(ArrayList Pages,int Index)
+		{
+			MenuPage2 Page=(MenuPage2)Pages[Index];
+			int PageTop=AddPageNumber+Index*(AddButtonOffsetY+AddButtonHeight+2*GridSpacingY+AddPageNumber);
+			int ButtonWidth=(PageLayoutWidth-4*AddButtonOffsetX)/3;
+			int ButtonHeight=(AddButtonHeight-GridSpacingY)/2;
+			for (int i=0;i<6;i++)
+			{
+				Page.Buttons[i].Bounds=new Rectangle(AddPageNumber+AddButtonOffsetX+(i%3)*(ButtonWidth+AddButtonOffsetX),PageTop+AddButtonOffsetY+(i/3)*(ButtonHeight+GridSpacingY),ButtonWidth,ButtonHeight);
+			}
+		}
+		private void SetButton(ArrayList Pages,int PageIndex,int ButtonIndex,int Number,string Caption,string GoPage)
+		{
+			MenuPage2 Page=(MenuPage2)Pages[PageIndex];
+			MenuButton NewButton=(MenuButton)Buttons[Number-1];
+			NewButton.Bounds=Page.Buttons[ButtonIndex].Bounds;
+			if (Caption!="")
+			{
+				NewButton.Caption=Caption;
+			}
+			if (GoPage!="")
+			{
+				NewButton.Target=StringDecoder.DecodeString("",1469143124)+GoPage;
+			}
+			Page.Buttons[ButtonIndex]=NewButton;
 		}
 		private void btnAdd_Click(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
