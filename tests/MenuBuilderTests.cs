@@ -95,6 +95,21 @@ public class MenuBuilderTests: IDisposable
 		Ticker.Start();
 	}
 
+	private void Drop(int PageIndex, int ButtonIndex)
+	{
+		Panel Preview = Control<Panel>("MenuPreview");
+		Rectangle Bounds = (Rectangle)Get(Place(PageIndex, ButtonIndex), "Bounds");
+		Cursor.Position = Preview.PointToScreen(new Point(Bounds.X + 5, Bounds.Y + 5));
+		Call("MenuPreview_DragDrop", Preview, null);
+	}
+
+	private void DropFromCatalogue(int Number, int PageIndex, int ButtonIndex)
+	{
+		Set("DragStartPos", Hit(-1, -1));
+		Set("ButtonEditPressed", Number);
+		Drop(PageIndex, ButtonIndex);
+	}
+
 	private void Put(int PageIndex, int ButtonIndex, int Number)
 	{
 		Call("SetButton", Pages(), PageIndex, ButtonIndex, Number, "", "");
@@ -220,5 +235,47 @@ public class MenuBuilderTests: IDisposable
 		Form.Size = Form.Size + new Size(100, 50);
 		Assert.Equal(ListSize + new Size(100, 50), Control<ListView>("lstButtons").Size);
 		Assert.Equal(ViewerHeight + 50, Control<Panel>("PageViewer").Height);
+	}
+
+	[Fact]
+	public void DropFromCatalogueFillsPlace()
+	{
+		Control<CheckBox>("HideBlank").Checked = true;
+		Set("DragStartPos", Hit(-1, -1));
+		Set("ButtonEditPressed", 4);
+		Cursor.Position = Control<Panel>("MenuPreview").PointToScreen(new Point(5, 5));
+		Call("MenuPreview_DragDrop", null, null);
+		Assert.Equal(72, Control<ListView>("lstButtons").Items.Count);
+		DropFromCatalogue(4, 0, 2);
+		Assert.Equal("Live TV", Get(Place(0, 2), "Caption"));
+		Assert.Equal("LIVETV", Get(Place(0, 2), "Target"));
+		Assert.Equal(new Rectangle(190, 110, 70, 28), Get(Place(0, 2), "Bounds"));
+		Assert.Equal(71, Control<ListView>("lstButtons").Items.Count);
+	}
+
+	[Fact]
+	public void DropFromPlaceSwapsButtons()
+	{
+		DropFromCatalogue(2, 0, 0);
+		Set("MouseDownPos", Hit(0, 0));
+		Answer("More", DialogResult.OK);
+		Call("cmnuButtonMinimialize", null, null);
+		DropFromCatalogue(4, 0, 4);
+		Set("DragStartPos", Hit(0, 0));
+		Drop(0, 4);
+		Assert.Equal("Live TV", Get(Place(0, 0), "Caption"));
+		Assert.Equal("More", Get(Place(0, 4), "Caption"));
+		Assert.Equal("GOTOPAGE1", Get(Place(0, 4), "Target"));
+		Assert.Equal(new Rectangle(30, 110, 70, 28), Get(Place(0, 0), "Bounds"));
+		Assert.Equal(new Rectangle(110, 152, 70, 28), Get(Place(0, 4), "Bounds"));
+	}
+
+	[Fact]
+	public void GoToPageButtonsTakeNextPageIndex()
+	{
+		DropFromCatalogue(2, 0, 0);
+		DropFromCatalogue(2, 0, 1);
+		Assert.Equal("GOTOPAGE1", Get(Place(0, 0), "Target"));
+		Assert.Equal("GOTOPAGE2", Get(Place(0, 1), "Target"));
 	}
 }

@@ -122,6 +122,7 @@ namespace EvneBex
 			this.MenuPreview.Name = "MenuPreview";
 			this.MenuPreview.Size = new System.Drawing.Size(375, 228);
 			this.MenuPreview.TabIndex = 0;
+			this.MenuPreview.DragDrop += new System.Windows.Forms.DragEventHandler(this.MenuPreview_DragDrop);
 			this.MenuPreview.DragEnter += new System.Windows.Forms.DragEventHandler(this.MenuPreview_DragEnter);
 			this.MenuPreview.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MenuPreview_MouseDown);
 			this.MenuPreview.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuPreview_MouseMove);

@@ -257,6 +257,37 @@ namespace EvneBex
 				e.Effect = DragDropEffects.None;
 			}
 		}
+		private void MenuPreview_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			ButtonHit DropPos=GetFormPosition();
+			if (DropPos.PageIndex==-1)
+			{
+				return;
+			}
+			if (DragStartPos.PageIndex==-1)
+			{
+				string GoPage="";
+				if (((MenuButton)Buttons[ButtonEditPressed-1]).Target==StringDecoder.DecodeString("",214048654))
+				{
+					GoPage=(GetNewPageNumber()+1).ToString();
+				}
+				SetButton(DisplayedFormat,DropPos.PageIndex,DropPos.ButtonIndex,ButtonEditPressed,"",GoPage);
+			}
+			else
+			{
+				MenuButton[] FromButtons=((MenuPage2)DisplayedFormat[DragStartPos.PageIndex]).Buttons;
+				MenuButton[] ToButtons=((MenuPage2)DisplayedFormat[DropPos.PageIndex]).Buttons;
+				MenuButton FromButton=FromButtons[DragStartPos.ButtonIndex];
+				MenuButton ToButton=ToButtons[DropPos.ButtonIndex];
+				Rectangle FromBounds=FromButton.Bounds;
+				FromButton.Bounds=ToButton.Bounds;
+				ToButton.Bounds=FromBounds;
+				FromButtons[DragStartPos.ButtonIndex]=ToButton;
+				ToButtons[DropPos.ButtonIndex]=FromButton;
+			}
+			SetupButtons("");
+			LoadForm();
+		}
 		private void lstGui_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if(lstGui.SelectedIndex==0) 
