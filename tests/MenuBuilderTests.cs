@@ -84,6 +84,22 @@ public class MenuBuilderTests: IDisposable
 				{
 					((TextInputDialog)Dialog).InputBox.Text = Text;
 				}
+				if (Dialog.Text == "Open")
+				{
+					Button Open = null;
+					foreach (Control Part in Dialog.Controls)
+					{
+						if (Part is ComboBox && ((ComboBox)Part).DropDownStyle == ComboBoxStyle.DropDown)
+						{
+							Part.Text = Text;
+						}
+						if (Part is Button && Part.Text == "Open")
+						{
+							Open = (Button)Part;
+						}
+					}
+					Open.PerformClick();
+				}
 				Dialog.DialogResult = Results[Next++];
 				if (Next == Results.Length)
 				{
@@ -108,6 +124,15 @@ public class MenuBuilderTests: IDisposable
 		Set("DragStartPos", Hit(-1, -1));
 		Set("ButtonEditPressed", Number);
 		Drop(PageIndex, ButtonIndex);
+	}
+
+	private void Load(string Menu, params DialogResult[] Results)
+	{
+		string MenuFile = System.IO.Path.GetTempFileName();
+		System.IO.File.WriteAllText(MenuFile, Menu);
+		Answer(MenuFile, Results);
+		Call("btn_test", null, null);
+		System.IO.File.Delete(MenuFile);
 	}
 
 	private void Put(int PageIndex, int ButtonIndex, int Number)
@@ -277,5 +302,47 @@ public class MenuBuilderTests: IDisposable
 		DropFromCatalogue(2, 0, 1);
 		Assert.Equal("GOTOPAGE1", Get(Place(0, 0), "Target"));
 		Assert.Equal("GOTOPAGE2", Get(Place(0, 1), "Target"));
+	}
+
+	[Fact]
+	public void LoadReadsBothMenus()
+	{
+		Load("[REGULAR]\nPAGE|0|Start page\nBUTTON|LIVETV|Watch live television|\"Live TV\"\nBUTTON|GOTOPAGE1|Opens another page of this menu|\"More\"\n"
+			+ "PAGE|1|Page 2\nBUTTON|RECENT|Opens the Recent menu|\"Recent\"\n"
+			+ "[RECENT]\nPAGE|0|Recent start\nBUTTON|EMPTY|An empty place on the page|\"\"\nBUTTON|MUSIC|Browse the music library|\"Music\"\n", DialogResult.OK);
+		Assert.Equal(2, Pages().Count);
+		Assert.Equal("Page 2", Get(Pages()[1], "Title"));
+		Assert.Equal("Live TV", Get(Place(0, 0), "Caption"));
+		Assert.Equal("More", Get(Place(0, 1), "Caption"));
+		Assert.Equal("GOTOPAGE1", Get(Place(0, 1), "Target"));
+		Assert.Equal("RECENT", Get(Place(1, 0), "Target"));
+		Assert.Equal(new Rectangle(30, 318, 70, 28), Get(Place(1, 0), "Bounds"));
+		Assert.Equal(",4,2,3,11,", Call("SelectList"));
+		Control<ComboBox>("lstGui").SelectedIndex = 1;
+		Assert.Equal("Recent start", Get(Pages()[0], "Title"));
+		Assert.Equal(1, Get(Place(0, 0), "Number"));
+		Assert.Equal("Music", Get(Place(0, 1), "Caption"));
+	}
+
+	[Fact]
+	public void LoadWithUnknownTargetShowsError()
+	{
+		Load("[REGULAR]\nPAGE|0|Start page\nBUTTON|NOSUCH|Nothing|\"No\"\n", DialogResult.OK, DialogResult.OK);
+		Assert.Equal("The menu file could not be read.", Shown[1]);
+	}
+
+	[Fact]
+	public void ClosingChecksRecentThenAsks()
+	{
+		Control<ComboBox>("lstGui").SelectedIndex = 1;
+		Put(0, 0, 4);
+		Answer("", DialogResult.OK, DialogResult.No);
+		Form.Close();
+		Assert.True(Form.Visible);
+		Assert.Equal(new object[] { "The Recent menu has buttons, but no page of the Regular menu has the Recent button that opens it.", "Close the menu builder?" }, Shown.ToArray());
+		Answer("", DialogResult.OK, DialogResult.Yes, DialogResult.OK);
+		Form.Close();
+		Assert.False(Form.Visible);
+		Assert.Equal("MenuBuilderForm", Shown[4]);
 	}
 }

@@ -580,6 +580,7 @@ namespace EvneBex
 		}
 		private void OnClosing (object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			CheckForDoubleRecent();
 			if (MessageBox.Show(StringDecoder.DecodeString("",1063811553),"",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.No)
 			{
 				e.Cancel = true;
