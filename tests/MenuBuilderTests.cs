@@ -131,7 +131,7 @@ public class MenuBuilderTests: IDisposable
 		string MenuFile = System.IO.Path.GetTempFileName();
 		System.IO.File.WriteAllText(MenuFile, Menu);
 		Answer(MenuFile, Results);
-		Call("btn_test", null, null);
+		Call("btnLoad_MouseUp", null, null);
 		System.IO.File.Delete(MenuFile);
 	}
 
@@ -156,10 +156,10 @@ public class MenuBuilderTests: IDisposable
 	public void ChoosingMenuShowsItsPages()
 	{
 		Call("btnAdd_Click", null, null);
-		Control<ComboBox>("lstGui").SelectedIndex = 1;
+		Control<ComboBox>("lstMenu").SelectedIndex = 1;
 		Assert.Same(Get(null, "RecentFormat"), Pages());
 		Assert.Single(Pages());
-		Control<ComboBox>("lstGui").SelectedIndex = 0;
+		Control<ComboBox>("lstMenu").SelectedIndex = 0;
 		Assert.Equal(2, Pages().Count);
 		Assert.Equal("Pages: 2", Control<Label>("PageCount").Text);
 	}
@@ -167,10 +167,10 @@ public class MenuBuilderTests: IDisposable
 	[Fact]
 	public void ScreenFormatSetsPageWidth()
 	{
-		Control<ComboBox>("UpdateEvent").SelectedIndex = 1;
+		Control<ComboBox>("ScreenFormat").SelectedIndex = 1;
 		Assert.Equal(335 + 40, Control<Panel>("MenuPreview").Width);
 		Assert.Equal(new Rectangle(246, 152, 98, 28), Get(Place(0, 5), "Bounds"));
-		Control<ComboBox>("UpdateEvent").SelectedIndex = 0;
+		Control<ComboBox>("ScreenFormat").SelectedIndex = 0;
 		Assert.Equal(250 + 40, Control<Panel>("MenuPreview").Width);
 		Assert.Equal(new Rectangle(190, 152, 70, 28), Get(Place(0, 5), "Bounds"));
 	}
@@ -204,7 +204,7 @@ public class MenuBuilderTests: IDisposable
 	{
 		ListView List = Control<ListView>("lstButtons");
 		Rectangle Item = List.Items[3].Bounds;
-		Call("lstButtonsMouseMove", List, new MouseEventArgs(MouseButtons.None, 0, Item.X + 4, Item.Y + 4, 0));
+		Call("lstButtons_MouseMove", List, new MouseEventArgs(MouseButtons.None, 0, Item.X + 4, Item.Y + 4, 0));
 		Assert.Equal("Live TV", Control<ToolTip>("tt").GetToolTip(List));
 	}
 
@@ -213,13 +213,13 @@ public class MenuBuilderTests: IDisposable
 	{
 		Set("MouseDownPos", Hit(0, 0));
 		Answer("Intro", DialogResult.OK);
-		Call("cmnuMinimalize_Click", null, null);
+		Call("cmnuRenamePage_Click", null, null);
 		Assert.Equal("Intro", Get(Pages()[0], "Title"));
 		Answer(" ", DialogResult.OK);
-		Call("cmnuMinimalize_Click", null, null);
+		Call("cmnuRenamePage_Click", null, null);
 		Assert.Equal("Page 1", Get(Pages()[0], "Title"));
 		Answer("Other", DialogResult.Cancel);
-		Call("cmnuMinimalize_Click", null, null);
+		Call("cmnuRenamePage_Click", null, null);
 		Assert.Equal("Page 1", Get(Pages()[0], "Title"));
 	}
 
@@ -229,10 +229,10 @@ public class MenuBuilderTests: IDisposable
 		Put(0, 1, 4);
 		Set("MouseDownPos", Hit(0, 1));
 		Answer("Watch", DialogResult.OK);
-		Call("cmnuButtonMinimialize", null, null);
+		Call("cmnuChangeCaption_Click", null, null);
 		Assert.Equal("Watch", Get(Place(0, 1), "Caption"));
 		Answer("", DialogResult.OK);
-		Call("cmnuButtonMinimialize", null, null);
+		Call("cmnuChangeCaption_Click", null, null);
 		Assert.Equal("Watch", Get(Place(0, 1), "Caption"));
 	}
 
@@ -284,7 +284,7 @@ public class MenuBuilderTests: IDisposable
 		DropFromCatalogue(2, 0, 0);
 		Set("MouseDownPos", Hit(0, 0));
 		Answer("More", DialogResult.OK);
-		Call("cmnuButtonMinimialize", null, null);
+		Call("cmnuChangeCaption_Click", null, null);
 		DropFromCatalogue(4, 0, 4);
 		Set("DragStartPos", Hit(0, 0));
 		Drop(0, 4);
@@ -318,7 +318,7 @@ public class MenuBuilderTests: IDisposable
 		Assert.Equal("RECENT", Get(Place(1, 0), "Target"));
 		Assert.Equal(new Rectangle(30, 318, 70, 28), Get(Place(1, 0), "Bounds"));
 		Assert.Equal(",4,2,3,11,", Call("SelectList"));
-		Control<ComboBox>("lstGui").SelectedIndex = 1;
+		Control<ComboBox>("lstMenu").SelectedIndex = 1;
 		Assert.Equal("Recent start", Get(Pages()[0], "Title"));
 		Assert.Equal(1, Get(Place(0, 0), "Number"));
 		Assert.Equal("Music", Get(Place(0, 1), "Caption"));
@@ -334,7 +334,7 @@ public class MenuBuilderTests: IDisposable
 	[Fact]
 	public void ClosingChecksRecentThenAsks()
 	{
-		Control<ComboBox>("lstGui").SelectedIndex = 1;
+		Control<ComboBox>("lstMenu").SelectedIndex = 1;
 		Put(0, 0, 4);
 		Answer("", DialogResult.OK, DialogResult.No);
 		Form.Close();

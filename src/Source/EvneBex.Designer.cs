@@ -7,8 +7,8 @@ namespace EvneBex
 			this.components = new System.ComponentModel.Container();
 			this.imageList1 = new System.Windows.Forms.ImageList(this.components);
 			this.lstButtons = new System.Windows.Forms.ListView();
-			this.label7 = new System.Windows.Forms.Label();
-			this.lstGui = new System.Windows.Forms.ComboBox();
+			this.MenuLabel = new System.Windows.Forms.Label();
+			this.lstMenu = new System.Windows.Forms.ComboBox();
 			this.btnPageMove = new System.Windows.Forms.PictureBox();
 			this.imageList2 = new System.Windows.Forms.ImageList(this.components);
 			this.tt = new System.Windows.Forms.ToolTip(this.components);
@@ -16,20 +16,20 @@ namespace EvneBex
 			this.PageViewer = new System.Windows.Forms.Panel();
 			this.MenuPreview = new System.Windows.Forms.Panel();
 			this.MenuPreviewContext = new System.Windows.Forms.ContextMenu();
-			this.cmnuMinimalize = new System.Windows.Forms.MenuItem();
-			this.MinimalizeMenuItem = new System.Windows.Forms.MenuItem();
-			this.DeleteMenuItem = new System.Windows.Forms.MenuItem();
+			this.cmnuRenamePage = new System.Windows.Forms.MenuItem();
+			this.cmnuChangeCaption = new System.Windows.Forms.MenuItem();
+			this.cmnuSeparator = new System.Windows.Forms.MenuItem();
 			this.cmnuDelete = new System.Windows.Forms.MenuItem();
-			this.pic = new System.Windows.Forms.PictureBox();
+			this.btnAdd = new System.Windows.Forms.PictureBox();
 			this.point = new System.Windows.Forms.PictureBox();
 			this.ofd = new System.Windows.Forms.OpenFileDialog();
-			this.btnTest = new System.Windows.Forms.Button();
-			this.UpdateEventLabel = new System.Windows.Forms.Label();
-			this.UpdateEvent = new System.Windows.Forms.ComboBox();
+			this.btnLoad = new System.Windows.Forms.Button();
+			this.ScreenFormatLabel = new System.Windows.Forms.Label();
+			this.ScreenFormat = new System.Windows.Forms.ComboBox();
 			this.PageCount = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.btnPageMove)).BeginInit();
 			this.PageViewer.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pic)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.btnAdd)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.point)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -51,30 +51,30 @@ namespace EvneBex
 			this.lstButtons.UseCompatibleStateImageBehavior = false;
 			this.lstButtons.View = System.Windows.Forms.View.List;
 			this.lstButtons.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.lstButtons_ItemDrag);
-			this.lstButtons.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lstButtonsMouseMove);
+			this.lstButtons.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lstButtons_MouseMove);
 			// 
-			// label7
+			// MenuLabel
 			// 
-			this.label7.AutoSize = true;
-			this.label7.BackColor = System.Drawing.Color.Transparent;
-			this.label7.ForeColor = System.Drawing.Color.White;
-			this.label7.Location = new System.Drawing.Point(8, 12);
-			this.label7.Name = "label7";
-			this.label7.Size = new System.Drawing.Size(37, 13);
-			this.label7.TabIndex = 0;
-			this.label7.Text = "Menu:";
+			this.MenuLabel.AutoSize = true;
+			this.MenuLabel.BackColor = System.Drawing.Color.Transparent;
+			this.MenuLabel.ForeColor = System.Drawing.Color.White;
+			this.MenuLabel.Location = new System.Drawing.Point(8, 12);
+			this.MenuLabel.Name = "MenuLabel";
+			this.MenuLabel.Size = new System.Drawing.Size(37, 13);
+			this.MenuLabel.TabIndex = 0;
+			this.MenuLabel.Text = "Menu:";
 			// 
-			// lstGui
+			// lstMenu
 			// 
-			this.lstGui.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.lstGui.Items.AddRange(new object[] {
+			this.lstMenu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.lstMenu.Items.AddRange(new object[] {
 			"Regular",
 			"Recent"});
-			this.lstGui.Location = new System.Drawing.Point(56, 8);
-			this.lstGui.Name = "lstGui";
-			this.lstGui.Size = new System.Drawing.Size(100, 21);
-			this.lstGui.TabIndex = 1;
-			this.lstGui.SelectedIndexChanged += new System.EventHandler(this.lstGui_SelectedIndexChanged);
+			this.lstMenu.Location = new System.Drawing.Point(56, 8);
+			this.lstMenu.Name = "lstMenu";
+			this.lstMenu.Size = new System.Drawing.Size(100, 21);
+			this.lstMenu.TabIndex = 1;
+			this.lstMenu.SelectedIndexChanged += new System.EventHandler(this.lstMenu_SelectedIndexChanged);
 			// 
 			// btnPageMove
 			// 
@@ -131,28 +131,28 @@ namespace EvneBex
 			// MenuPreviewContext
 			// 
 			this.MenuPreviewContext.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-			this.cmnuMinimalize,
-			this.MinimalizeMenuItem,
-			this.DeleteMenuItem,
+			this.cmnuRenamePage,
+			this.cmnuChangeCaption,
+			this.cmnuSeparator,
 			this.cmnuDelete});
 			this.MenuPreviewContext.Popup += new System.EventHandler(this.MenuPreviewContext_Popup);
 			// 
-			// cmnuMinimalize
+			// cmnuRenamePage
 			// 
-			this.cmnuMinimalize.Index = 0;
-			this.cmnuMinimalize.Text = "Rename page";
-			this.cmnuMinimalize.Click += new System.EventHandler(this.cmnuMinimalize_Click);
+			this.cmnuRenamePage.Index = 0;
+			this.cmnuRenamePage.Text = "Rename page";
+			this.cmnuRenamePage.Click += new System.EventHandler(this.cmnuRenamePage_Click);
 			// 
-			// MinimalizeMenuItem
+			// cmnuChangeCaption
 			// 
-			this.MinimalizeMenuItem.Index = 1;
-			this.MinimalizeMenuItem.Text = "Change caption...";
-			this.MinimalizeMenuItem.Click += new System.EventHandler(this.cmnuButtonMinimialize);
+			this.cmnuChangeCaption.Index = 1;
+			this.cmnuChangeCaption.Text = "Change caption...";
+			this.cmnuChangeCaption.Click += new System.EventHandler(this.cmnuChangeCaption_Click);
 			// 
-			// DeleteMenuItem
+			// cmnuSeparator
 			// 
-			this.DeleteMenuItem.Index = 2;
-			this.DeleteMenuItem.Text = "-";
+			this.cmnuSeparator.Index = 2;
+			this.cmnuSeparator.Text = "-";
 			// 
 			// cmnuDelete
 			// 
@@ -160,17 +160,17 @@ namespace EvneBex
 			this.cmnuDelete.Text = "Delete page";
 			this.cmnuDelete.Click += new System.EventHandler(this.cmnuDelete_Click);
 			// 
-			// pic
+			// btnAdd
 			// 
-			this.pic.BackColor = System.Drawing.Color.Silver;
-			this.pic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pic.Location = new System.Drawing.Point(8, 448);
-			this.pic.Name = "pic";
-			this.pic.Size = new System.Drawing.Size(90, 24);
-			this.pic.TabIndex = 7;
-			this.pic.TabStop = false;
-			this.pic.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaint3);
-			this.pic.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnAdd_Click);
+			this.btnAdd.BackColor = System.Drawing.Color.Silver;
+			this.btnAdd.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.btnAdd.Location = new System.Drawing.Point(8, 448);
+			this.btnAdd.Name = "btnAdd";
+			this.btnAdd.Size = new System.Drawing.Size(90, 24);
+			this.btnAdd.TabIndex = 7;
+			this.btnAdd.TabStop = false;
+			this.btnAdd.Paint += new System.Windows.Forms.PaintEventHandler(this.btnAdd_Paint);
+			this.btnAdd.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnAdd_Click);
 			// 
 			// point
 			// 
@@ -185,40 +185,40 @@ namespace EvneBex
 			// 
 			this.ofd.Filter = "Menu files (*.mnu)|*.mnu|All files (*.*)|*.*";
 			// 
-			// btnTest
+			// btnLoad
 			// 
-			this.btnTest.Location = new System.Drawing.Point(316, 7);
-			this.btnTest.Name = "btnTest";
-			this.btnTest.Size = new System.Drawing.Size(92, 23);
-			this.btnTest.TabIndex = 3;
-			this.btnTest.Text = "Load menu...";
-			this.btnTest.UseVisualStyleBackColor = true;
-			this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
-			this.btnTest.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btn_test);
+			this.btnLoad.Location = new System.Drawing.Point(316, 7);
+			this.btnLoad.Name = "btnLoad";
+			this.btnLoad.Size = new System.Drawing.Size(92, 23);
+			this.btnLoad.TabIndex = 3;
+			this.btnLoad.Text = "Load menu...";
+			this.btnLoad.UseVisualStyleBackColor = true;
+			this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
+			this.btnLoad.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnLoad_MouseUp);
 			// 
-			// UpdateEventLabel
+			// ScreenFormatLabel
 			// 
-			this.UpdateEventLabel.AutoSize = true;
-			this.UpdateEventLabel.BackColor = System.Drawing.Color.Transparent;
-			this.UpdateEventLabel.ForeColor = System.Drawing.Color.White;
-			this.UpdateEventLabel.Location = new System.Drawing.Point(168, 12);
-			this.UpdateEventLabel.Name = "UpdateEventLabel";
-			this.UpdateEventLabel.Size = new System.Drawing.Size(44, 13);
-			this.UpdateEventLabel.TabIndex = 11;
-			this.UpdateEventLabel.Text = "Screen:";
+			this.ScreenFormatLabel.AutoSize = true;
+			this.ScreenFormatLabel.BackColor = System.Drawing.Color.Transparent;
+			this.ScreenFormatLabel.ForeColor = System.Drawing.Color.White;
+			this.ScreenFormatLabel.Location = new System.Drawing.Point(168, 12);
+			this.ScreenFormatLabel.Name = "ScreenFormatLabel";
+			this.ScreenFormatLabel.Size = new System.Drawing.Size(44, 13);
+			this.ScreenFormatLabel.TabIndex = 11;
+			this.ScreenFormatLabel.Text = "Screen:";
 			// 
-			// UpdateEvent
+			// ScreenFormat
 			// 
-			this.UpdateEvent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.UpdateEvent.Items.AddRange(new object[] {
+			this.ScreenFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.ScreenFormat.Items.AddRange(new object[] {
 			"4:3",
 			"16:9"});
-			this.UpdateEvent.Location = new System.Drawing.Point(220, 8);
-			this.UpdateEvent.Name = "UpdateEvent";
-			this.UpdateEvent.Size = new System.Drawing.Size(70, 21);
-			this.UpdateEvent.TabIndex = 2;
-			this.UpdateEvent.SelectedIndexChanged += new System.EventHandler(this.UpdateEvent_SelectedIndexChanged);
-			this.UpdateEvent.Click += new System.EventHandler(this.UpdateEvent_Click);
+			this.ScreenFormat.Location = new System.Drawing.Point(220, 8);
+			this.ScreenFormat.Name = "ScreenFormat";
+			this.ScreenFormat.Size = new System.Drawing.Size(70, 21);
+			this.ScreenFormat.TabIndex = 2;
+			this.ScreenFormat.SelectedIndexChanged += new System.EventHandler(this.ScreenFormat_SelectedIndexChanged);
+			this.ScreenFormat.Click += new System.EventHandler(this.ScreenFormat_Click);
 			// 
 			// PageCount
 			// 
@@ -233,25 +233,25 @@ namespace EvneBex
 			// 
 			this.ClientSize = new System.Drawing.Size(640, 480);
 			this.Controls.Add(this.PageCount);
-			this.Controls.Add(this.UpdateEvent);
-			this.Controls.Add(this.UpdateEventLabel);
-			this.Controls.Add(this.btnTest);
+			this.Controls.Add(this.ScreenFormat);
+			this.Controls.Add(this.ScreenFormatLabel);
+			this.Controls.Add(this.btnLoad);
 			this.Controls.Add(this.point);
-			this.Controls.Add(this.pic);
+			this.Controls.Add(this.btnAdd);
 			this.Controls.Add(this.PageViewer);
 			this.Controls.Add(this.HideBlank);
 			this.Controls.Add(this.btnPageMove);
-			this.Controls.Add(this.lstGui);
-			this.Controls.Add(this.label7);
+			this.Controls.Add(this.lstMenu);
+			this.Controls.Add(this.MenuLabel);
 			this.Controls.Add(this.lstButtons);
 			this.Name = "MenuBuilderForm2";
 			this.Text = "Menu Builder";
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaint1);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaint);
 			this.Resize += new System.EventHandler(this.OnResize);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.OnClosing);
 			((System.ComponentModel.ISupportInitialize)(this.btnPageMove)).EndInit();
 			this.PageViewer.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.pic)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.btnAdd)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.point)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -19,8 +19,8 @@ namespace EvneBex
 		private ImageList imageList1;
 		private ListView lstButtons;
 		private System.ComponentModel.IContainer components;
-		private Label label7;
-		private ComboBox lstGui;
+		private Label MenuLabel;
+		private ComboBox lstMenu;
 		private PictureBox btnPageMove;
 		private ImageList imageList2;
 		private ToolTip tt;
@@ -28,26 +28,26 @@ namespace EvneBex
 		private Panel PageViewer;
 		private Panel MenuPreview;
 		private ContextMenu MenuPreviewContext;
-		private System.Windows.Forms.MenuItem cmnuMinimalize;
+		private System.Windows.Forms.MenuItem cmnuRenamePage;
 		private System.Windows.Forms.MenuItem cmnuDelete;
-		private PictureBox pic;
+		private PictureBox btnAdd;
 		private PictureBox point;
 		private OpenFileDialog ofd;
-		private Button btnTest;
-		private Label UpdateEventLabel;
-		private ComboBox UpdateEvent;
+		private Button btnLoad;
+		private Label ScreenFormatLabel;
+		private ComboBox ScreenFormat;
 		private Bitmap PreviewBitmap;
 		private ButtonHit MouseDownPos;
 		private Size minsize;
 		private Size PageViewerSize;
 		private Size lstButtonsSize;
 		private Point btnPageMoveLocation;
-		private Point UpdateEventLabelLocation;
+		private Point PageCountLocation;
 		private static ButtonHit DragStartPos;
 		private int PageLayoutWidth;
 		private Label PageCount;
-		private System.Windows.Forms.MenuItem MinimalizeMenuItem;
-		private System.Windows.Forms.MenuItem DeleteMenuItem;
+		private System.Windows.Forms.MenuItem cmnuChangeCaption;
+		private System.Windows.Forms.MenuItem cmnuSeparator;
 		private bool OkGrid = false;
 		private int AddPageNumber = 20;
 		private int AddButtonOffsetX = 10;
@@ -103,7 +103,7 @@ namespace EvneBex
 			PageViewerSize = PageViewer.Size;
 			lstButtonsSize = lstButtons.Size;
 			btnPageMoveLocation = btnPageMove.Location;
-			UpdateEventLabelLocation = PageCount.Location;
+			PageCountLocation = PageCount.Location;
 			
 			SetupButtonArray();
 			SetupButtons("");
@@ -113,8 +113,8 @@ namespace EvneBex
 			RecentFormat.Add(new MenuPage2("Start page",RecentFormat));
 			AddPage(RecentFormat,RecentFormat.Count-1);
 
-			UpdateEvent.SelectedIndex=0;
-			lstGui.SelectedIndex=0;
+			ScreenFormat.SelectedIndex=0;
+			lstMenu.SelectedIndex=0;
 		}
 		protected override void Dispose (bool disposing)
 		{
@@ -288,9 +288,9 @@ namespace EvneBex
 			SetupButtons("");
 			LoadForm();
 		}
-		private void lstGui_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void lstMenu_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(lstGui.SelectedIndex==0) 
+			if(lstMenu.SelectedIndex==0) 
 				DisplayedFormat=RegularFormat;
 			else
 				DisplayedFormat=RecentFormat;
@@ -437,7 +437,7 @@ namespace EvneBex
 		private void btnAdd_Click(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			ArrayList Pages;
-			if (lstGui.SelectedIndex == 0)
+			if (lstMenu.SelectedIndex == 0)
 			{
 				Pages=RegularFormat;
 			}
@@ -450,7 +450,7 @@ namespace EvneBex
 			{
 				MenuButton MovedButton=LastPage.Buttons[5];
 				SetButton(Pages,Pages.Count-1,5,1,"","");
-				if (lstGui.SelectedIndex == 0)
+				if (lstMenu.SelectedIndex == 0)
 				{
 					Pages.Add(new MenuPage2(StringDecoder.DecodeString("",1522280948)+(Pages.Count+1).ToString(),Pages));
 				}
@@ -465,7 +465,7 @@ namespace EvneBex
 			else
 			{
 				SetButton(Pages,Pages.Count-1,5,1,"","");
-				if (lstGui.SelectedIndex == 0)
+				if (lstMenu.SelectedIndex == 0)
 				{
 					Pages.Add(new MenuPage2(StringDecoder.DecodeString("",964486217)+(Pages.Count+1).ToString(),Pages));
 				}
@@ -487,13 +487,13 @@ namespace EvneBex
 			ButtonHit MyButton = GetFormPosition();
 			if (MyButton.PageIndex == -1)
 			{
-				cmnuMinimalize.Text=StringDecoder.DecodeString("",948594640);
-				cmnuMinimalize.Enabled=false;
+				cmnuRenamePage.Text=StringDecoder.DecodeString("",948594640);
+				cmnuRenamePage.Enabled=false;
 				return;
 			}
 			MenuPage2 MyPage=(MenuPage2)DisplayedFormat[MyButton.PageIndex];
-			cmnuMinimalize.Text=StringDecoder.DecodeString("",806929639)+MyPage.Title+StringDecoder.DecodeString("",1605307776);
-			cmnuMinimalize.Enabled=DisplayedFormat.Count > 1;
+			cmnuRenamePage.Text=StringDecoder.DecodeString("",806929639)+MyPage.Title+StringDecoder.DecodeString("",1605307776);
+			cmnuRenamePage.Enabled=DisplayedFormat.Count > 1;
 		}
 		private void MenuPreview_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -524,13 +524,13 @@ namespace EvneBex
 		private void OnMouseWheel (object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 		}
-		private void cmnuButtonMinimialize(object sender, System.EventArgs e)
+		private void cmnuChangeCaption_Click(object sender, System.EventArgs e)
 		{
 			ButtonHit MyArray = MouseDownPos;
 			if (MyArray.PageIndex==-1)
 				return;
 			ArrayList Pages;
-			if (lstGui.Text == StringDecoder.DecodeString("",838000621))
+			if (lstMenu.Text == StringDecoder.DecodeString("",838000621))
 			{
 				Pages=RegularFormat;
 			}
@@ -555,7 +555,7 @@ namespace EvneBex
 			MyPage.Buttons[MyArray.ButtonIndex]=EditButton;
 			LoadForm();
 		}
-		private void cmnuMinimalize_Click (object sender, System.EventArgs e)
+		private void cmnuRenamePage_Click (object sender, System.EventArgs e)
 		{
 			ButtonHit MyArray = MouseDownPos;
 			if (MyArray.PageIndex==-1) return;
@@ -593,13 +593,13 @@ namespace EvneBex
 				EnterNameForm.Dispose();
 			}
 		}
-		private void OnPaint3(object sender, System.Windows.Forms.PaintEventArgs e)
+		private void btnAdd_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			StringFormat sf=new StringFormat();
 			sf.Alignment = StringAlignment.Center;
 			Graphics g=e.Graphics;
 			string s = StringDecoder.DecodeString("",1174654396);
-			g.DrawString(s, this.Font, System.Drawing.Brushes.Black,new System.Drawing.Rectangle(0 ,2,this.pic.Width,pic.Height),sf);
+			g.DrawString(s, this.Font, System.Drawing.Brushes.Black,new System.Drawing.Rectangle(0 ,2,this.btnAdd.Width,btnAdd.Height),sf);
 		}
 		private bool CheckForDoubleRecent()
 		{
@@ -658,7 +658,7 @@ namespace EvneBex
 			}
 			return 0;
 		}
-		private void btn_test(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void btnLoad_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			ofd.InitialDirectory = StringDecoder.DecodeString("",1472151719);
 			if(ofd.ShowDialog()==DialogResult.Cancel)
@@ -748,7 +748,7 @@ namespace EvneBex
 			SetupButtons("");
 			LoadForm();
 		}
-		private void OnPaint1(object sender, System.Windows.Forms.PaintEventArgs e)
+		private void OnPaint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Application.DoEvents();
 			Graphics g=e.Graphics;
@@ -760,21 +760,21 @@ namespace EvneBex
 			PageViewer.Height=PageViewerSize.Height+(Height-minsize.Height);
 			lstButtons.Width=lstButtonsSize.Width+(Width-minsize.Width);
 			lstButtons.Height=lstButtonsSize.Height+(Height-minsize.Height);
-			int NewTop=pic.Top=HideBlank.Top=btnPageMoveLocation.Y+(Height-minsize.Height);
+			int NewTop=btnAdd.Top=HideBlank.Top=btnPageMoveLocation.Y+(Height-minsize.Height);
 			point.Top=NewTop;
 			btnPageMove.Top=NewTop;
-			PageCount.Top=UpdateEventLabelLocation.Y+(Height-minsize.Height);
+			PageCount.Top=PageCountLocation.Y+(Height-minsize.Height);
 			Invalidate();
 		}
-		private void UpdateEvent_Click(object sender, System.EventArgs e)
+		private void ScreenFormat_Click(object sender, System.EventArgs e)
 		{
 		}
-		private void btnTest_Click(object sender, System.EventArgs e)
+		private void btnLoad_Click(object sender, System.EventArgs e)
 		{
 		}
-		private void UpdateEvent_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void ScreenFormat_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (UpdateEvent.SelectedIndex == 0)
+			if (ScreenFormat.SelectedIndex == 0)
 			{
 				PageLayoutWidth=250;
 			}
@@ -806,7 +806,7 @@ namespace EvneBex
 				MenuPreview.DoDragDrop(0,DragDropEffects.Move);
 			}
 		}
-		private void lstButtonsMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void lstButtons_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			ListViewItem s = lstButtons.GetItemAt(e.X,e.Y);
 			try 
