@@ -122,7 +122,7 @@ public class MenuBuilderTests: IDisposable
 	private void DropFromCatalogue(int Number, int PageIndex, int ButtonIndex)
 	{
 		Set("DragStartPos", Hit(-1, -1));
-		Set("ButtonEditPressed", Number);
+		Set("DraggedButtonNumber", Number);
 		Drop(PageIndex, ButtonIndex);
 	}
 
@@ -267,7 +267,7 @@ public class MenuBuilderTests: IDisposable
 	{
 		Control<CheckBox>("HideBlank").Checked = true;
 		Set("DragStartPos", Hit(-1, -1));
-		Set("ButtonEditPressed", 4);
+		Set("DraggedButtonNumber", 4);
 		Cursor.Position = Control<Panel>("MenuPreview").PointToScreen(new Point(5, 5));
 		Call("MenuPreview_DragDrop", null, null);
 		Assert.Equal(72, Control<ListView>("lstButtons").Items.Count);
@@ -317,7 +317,7 @@ public class MenuBuilderTests: IDisposable
 		Assert.Equal("GOTOPAGE1", Get(Place(0, 1), "Target"));
 		Assert.Equal("RECENT", Get(Place(1, 0), "Target"));
 		Assert.Equal(new Rectangle(30, 318, 70, 28), Get(Place(1, 0), "Bounds"));
-		Assert.Equal(",4,2,3,11,", Call("SelectList"));
+		Assert.Equal(",4,2,3,11,", Call("GetUsedList"));
 		Control<ComboBox>("lstMenu").SelectedIndex = 1;
 		Assert.Equal("Recent start", Get(Pages()[0], "Title"));
 		Assert.Equal(1, Get(Place(0, 0), "Number"));

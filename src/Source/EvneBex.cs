@@ -15,7 +15,7 @@ namespace EvneBex
 		private static System.Collections.ArrayList DisplayedFormat = new System.Collections.ArrayList ();
 		private static System.Collections.ArrayList Buttons = new System.Collections.ArrayList ();
 		private static System.Collections.ArrayList DragButtons = new System.Collections.ArrayList ();
-		private int ButtonEditPressed = 0;
+		private int DraggedButtonNumber = 0;
 		private ImageList imageList1;
 		private ListView lstButtons;
 		private System.ComponentModel.IContainer components;
@@ -48,27 +48,27 @@ namespace EvneBex
 		private Label PageCount;
 		private System.Windows.Forms.MenuItem cmnuChangeCaption;
 		private System.Windows.Forms.MenuItem cmnuSeparator;
-		private bool OkGrid = false;
-		private int AddPageNumber = 20;
-		private int AddButtonOffsetX = 10;
-		private int AddButtonOffsetY = 90;
-		private int AddButtonHeight = 70;
+		private bool RecentHasButtons = false;
+		private int PageMargin = 20;
+		private int ButtonOffsetX = 10;
+		private int ButtonOffsetY = 90;
+		private int ButtonAreaHeight = 70;
 		private int GridSpacingY = 14;
 		private struct ButtonHit 
 		{
 			public int PageIndex;
 			public int ButtonIndex;
-			public ButtonHit(int MenuPage, int ButtonID) 
+			public ButtonHit(int PageIndex, int ButtonIndex) 
 			{
-				this.PageIndex = MenuPage;
-				this.ButtonIndex = ButtonID;
+				this.PageIndex = PageIndex;
+				this.ButtonIndex = ButtonIndex;
 			}
 		}
 		private struct MenuPage2
 		{
 			public string Title;
 			public MenuButton[] Buttons;
-			public MenuPage2 (string Title,ArrayList TempArray)
+			public MenuPage2 (string Title,ArrayList Pages)
 			{
 				this.Title=Title;
 				this.Buttons = new MenuButton[6];
@@ -132,9 +132,9 @@ namespace EvneBex
 		[STAThreadAttribute()]
 		private static void Main()
 		{
-			MenuBuilderForm EnterNameForm = new MenuBuilderForm();
-			EnterNameForm.ShowDialog();
-			EnterNameForm.Dispose();
+			MenuBuilderForm TitleForm = new MenuBuilderForm();
+			TitleForm.ShowDialog();
+			TitleForm.Dispose();
 			Application.Run(new MenuBuilderForm2());
 		}
 		#endregion
@@ -150,7 +150,7 @@ namespace EvneBex
 				}
 			}
 		}
-		private string SelectList ()
+		private string GetUsedList ()
 		{
 			string UsedList=StringDecoder.DecodeString("",1382700697);
 			for (int count=0;count<RegularFormat.Count;count++)
@@ -182,12 +182,12 @@ namespace EvneBex
 		//add item to button title box
 		private void SetupButtons(string Filter)
 		{
-			string FildString=SelectList();
+			string UsedList=GetUsedList();
 			lstButtons.Items.Clear();
 			for (int i=0;i<Buttons.Count;i++)
 			{
 				MenuButton ListButton=(MenuButton)Buttons[i];
-				if (HideBlank.Checked == false || FildString.IndexOf (StringDecoder.DecodeString("",2076302548)+ListButton.Number.ToString()+StringDecoder.DecodeString("",1835471826))== -1)
+				if (HideBlank.Checked == false || UsedList.IndexOf (StringDecoder.DecodeString("",2076302548)+ListButton.Number.ToString()+StringDecoder.DecodeString("",1835471826))== -1)
 				{
 					ListViewItem MyItem = new ListViewItem(ListButton.Caption,i);
 					MyItem.Tag=ListButton;
@@ -198,16 +198,16 @@ namespace EvneBex
 		private ButtonHit GetFormPosition()
 		{
 			System.Drawing.Point cpoint=Cursor.Position;
-			System.Drawing.Rectangle Rec=new System.Drawing.Rectangle(MenuPreview.PointToClient(new System.Drawing.Point(cpoint.X,Cursor.Position.Y)), new System.Drawing.Size(1,1));
+			System.Drawing.Rectangle CursorBounds=new System.Drawing.Rectangle(MenuPreview.PointToClient(new System.Drawing.Point(cpoint.X,Cursor.Position.Y)), new System.Drawing.Size(1,1));
 			int count=0;
-			MenuPage2 MyArray = new MenuPage2("",DisplayedFormat);
+			MenuPage2 Page = new MenuPage2("",DisplayedFormat);
 			ButtonHit NewPosition = new ButtonHit(-1,-1);
 			for (;count<DisplayedFormat.Count;count++)
 			{
-				MyArray = (MenuPage2)DisplayedFormat[count];
+				Page = (MenuPage2)DisplayedFormat[count];
 				for (int i=0;i<6;i++)
 				{
-					if (MyArray.Buttons[i].Bounds.IntersectsWith (Rec))
+					if (Page.Buttons[i].Bounds.IntersectsWith (CursorBounds))
 					{
 						NewPosition.PageIndex=count;
 						NewPosition.ButtonIndex=i;
@@ -219,19 +219,19 @@ namespace EvneBex
 		}
 		private int GetNewPageNumber()
 		{
-			MenuPage2 MyArray=new MenuPage2("",DisplayedFormat);
+			MenuPage2 Page=new MenuPage2("",DisplayedFormat);
 			int MaxNumber=0;
 			int count=0;
 			for (;count<DisplayedFormat.Count;count++)
 			{
-				MyArray = (MenuPage2)DisplayedFormat[count];
-				foreach(MenuButton d in MyArray.Buttons)
+				Page = (MenuPage2)DisplayedFormat[count];
+				foreach(MenuButton PageButton in Page.Buttons)
 				{
-					if (d.Target != null)
+					if (PageButton.Target != null)
 					{
-						if (d.Target.StartsWith (StringDecoder.DecodeString("",1469143124)))
+						if (PageButton.Target.StartsWith (StringDecoder.DecodeString("",1469143124)))
 						{
-							int Value=int.Parse(d.Target.Substring(8,d.Target.Length-8));
+							int Value=int.Parse(PageButton.Target.Substring(8,PageButton.Target.Length-8));
 							if (Value > MaxNumber)
 							{
 								MaxNumber=Value;
@@ -267,11 +267,11 @@ namespace EvneBex
 			if (DragStartPos.PageIndex==-1)
 			{
 				string GoPage="";
-				if (((MenuButton)Buttons[ButtonEditPressed-1]).Target==StringDecoder.DecodeString("",214048654))
+				if (((MenuButton)Buttons[DraggedButtonNumber-1]).Target==StringDecoder.DecodeString("",214048654))
 				{
 					GoPage=(GetNewPageNumber()+1).ToString();
 				}
-				SetButton(DisplayedFormat,DropPos.PageIndex,DropPos.ButtonIndex,ButtonEditPressed,"",GoPage);
+				SetButton(DisplayedFormat,DropPos.PageIndex,DropPos.ButtonIndex,DraggedButtonNumber,"",GoPage);
 			}
 			else
 			{
@@ -298,8 +298,8 @@ namespace EvneBex
 		}
 		private void LoadForm()
 		{
-			int PageHeight=AddButtonOffsetY+AddButtonHeight+2*GridSpacingY;
-			MenuPreview.Size=new Size(PageLayoutWidth+2*AddPageNumber,DisplayedFormat.Count*(PageHeight+AddPageNumber)+AddPageNumber);
+			int PageHeight=ButtonOffsetY+ButtonAreaHeight+2*GridSpacingY;
+			MenuPreview.Size=new Size(PageLayoutWidth+2*PageMargin,DisplayedFormat.Count*(PageHeight+PageMargin)+PageMargin);
 			PreviewBitmap=new Bitmap(MenuPreview.Width,MenuPreview.Height);
 			Graphics g=Graphics.FromImage(PreviewBitmap);
 			StringFormat sf=new StringFormat();
@@ -308,10 +308,10 @@ namespace EvneBex
 			for (int count=0;count<DisplayedFormat.Count;count++)
 			{
 				MenuPage2 Page=(MenuPage2)DisplayedFormat[count];
-				Rectangle PageBounds=new Rectangle(AddPageNumber,AddPageNumber+count*(PageHeight+AddPageNumber),PageLayoutWidth,PageHeight);
+				Rectangle PageBounds=new Rectangle(PageMargin,PageMargin+count*(PageHeight+PageMargin),PageLayoutWidth,PageHeight);
 				g.FillRectangle(Brushes.Navy,PageBounds);
 				g.DrawRectangle(Pens.Black,PageBounds);
-				g.DrawString(Page.Title,Font,Brushes.White,new Rectangle(PageBounds.X,PageBounds.Y,PageBounds.Width,AddButtonOffsetY),sf);
+				g.DrawString(Page.Title,Font,Brushes.White,new Rectangle(PageBounds.X,PageBounds.Y,PageBounds.Width,ButtonOffsetY),sf);
 				for (int i=0;i<6;i++)
 				{
 					MenuButton PageButton=Page.Buttons[i];
@@ -411,12 +411,12 @@ namespace EvneBex
 		private void AddPage(ArrayList Pages,int Index)
 		{
 			MenuPage2 Page=(MenuPage2)Pages[Index];
-			int PageTop=AddPageNumber+Index*(AddButtonOffsetY+AddButtonHeight+2*GridSpacingY+AddPageNumber);
-			int ButtonWidth=(PageLayoutWidth-4*AddButtonOffsetX)/3;
-			int ButtonHeight=(AddButtonHeight-GridSpacingY)/2;
+			int PageTop=PageMargin+Index*(ButtonOffsetY+ButtonAreaHeight+2*GridSpacingY+PageMargin);
+			int ButtonWidth=(PageLayoutWidth-4*ButtonOffsetX)/3;
+			int ButtonHeight=(ButtonAreaHeight-GridSpacingY)/2;
 			for (int i=0;i<6;i++)
 			{
-				Page.Buttons[i].Bounds=new Rectangle(AddPageNumber+AddButtonOffsetX+(i%3)*(ButtonWidth+AddButtonOffsetX),PageTop+AddButtonOffsetY+(i/3)*(ButtonHeight+GridSpacingY),ButtonWidth,ButtonHeight);
+				Page.Buttons[i].Bounds=new Rectangle(PageMargin+ButtonOffsetX+(i%3)*(ButtonWidth+ButtonOffsetX),PageTop+ButtonOffsetY+(i/3)*(ButtonHeight+GridSpacingY),ButtonWidth,ButtonHeight);
 			}
 		}
 		private void SetButton(ArrayList Pages,int PageIndex,int ButtonIndex,int Number,string Caption,string GoPage)
@@ -559,9 +559,9 @@ namespace EvneBex
 		{
 			ButtonHit MyArray = MouseDownPos;
 			if (MyArray.PageIndex==-1) return;
-			MenuPage2 MenuFormatTemp=(MenuPage2)DisplayedFormat[MyArray.PageIndex];
+			MenuPage2 Page=(MenuPage2)DisplayedFormat[MyArray.PageIndex];
 			NameInputDialog PageDialog = new NameInputDialog();
-			PageDialog.NameBox.Text=MenuFormatTemp.Title;
+			PageDialog.NameBox.Text=Page.Title;
 			if (PageDialog.ShowDialog()==DialogResult.Cancel)
 			{
 				PageDialog.Dispose();
@@ -569,18 +569,18 @@ namespace EvneBex
 			}
 			if(PageDialog.NameBox.Text.Trim()=="")
 			{
-				MenuFormatTemp.Title=StringDecoder.DecodeString("",2126556492)+(MyArray.PageIndex+1).ToString();
+				Page.Title=StringDecoder.DecodeString("",2126556492)+(MyArray.PageIndex+1).ToString();
 			}
 			else
 			{
-				MenuFormatTemp.Title=PageDialog.NameBox.Text.Trim();
+				Page.Title=PageDialog.NameBox.Text.Trim();
 			}
-			DisplayedFormat[MyArray.PageIndex]=MenuFormatTemp;
+			DisplayedFormat[MyArray.PageIndex]=Page;
 			LoadForm();
 		}
 		private void OnClosing (object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			CheckForDoubleRecent();
+			CheckForRecentButton();
 			if (MessageBox.Show(StringDecoder.DecodeString("",1063811553),"",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.No)
 			{
 				e.Cancel = true;
@@ -588,9 +588,9 @@ namespace EvneBex
 			else
 			{
 				Hide();
-				MenuBuilderForm EnterNameForm = new MenuBuilderForm();
-				EnterNameForm.ShowDialog();
-				EnterNameForm.Dispose();
+				MenuBuilderForm TitleForm = new MenuBuilderForm();
+				TitleForm.ShowDialog();
+				TitleForm.Dispose();
 			}
 		}
 		private void btnAdd_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -601,30 +601,30 @@ namespace EvneBex
 			string s = StringDecoder.DecodeString("",1174654396);
 			g.DrawString(s, this.Font, System.Drawing.Brushes.Black,new System.Drawing.Rectangle(0 ,2,this.btnAdd.Width,btnAdd.Height),sf);
 		}
-		private bool CheckForDoubleRecent()
+		private bool CheckForRecentButton()
 		{
 			for (int Count=0;Count<RecentFormat.Count;Count++)
 			{
-				MenuPage2 j=(MenuPage2)RecentFormat[Count];
+				MenuPage2 Page=(MenuPage2)RecentFormat[Count];
 				for (int i=0;i<6;i++)
 				{
-					if (j.Buttons[i].Number > 1)
+					if (Page.Buttons[i].Number > 1)
 					{
-						OkGrid=true;
+						RecentHasButtons=true;
 						break;
 					}
 				}
-				if (OkGrid)
+				if (RecentHasButtons)
 					break;
 			}
-			if (!OkGrid)
+			if (!RecentHasButtons)
 				return true;
 			for (int Count=0;Count<RegularFormat.Count;Count++)
 			{
-				MenuPage2 j=(MenuPage2)RegularFormat[Count];
+				MenuPage2 Page=(MenuPage2)RegularFormat[Count];
 				for (int i=0;i<6;i++)
 				{
-					if (j.Buttons[i].Target == StringDecoder.DecodeString("",827252142))
+					if (Page.Buttons[i].Target == StringDecoder.DecodeString("",827252142))
 					{
 						return true;
 					}
@@ -641,7 +641,7 @@ namespace EvneBex
 			}
 			DragStartPos.PageIndex=-1;
 			DragStartPos.ButtonIndex=-1;
-			ButtonEditPressed=((MenuButton)lstButtons.SelectedItems[0].Tag).Number;
+			DraggedButtonNumber=((MenuButton)lstButtons.SelectedItems[0].Tag).Number;
 			lstButtons.DoDragDrop(0,DragDropEffects.Move);
 		}
 		private int GetButtonNumber (string ButtonTarget)
@@ -649,10 +649,10 @@ namespace EvneBex
 			int count=0;
 			while(count<Buttons.Count)
 			{
-				MenuButton j=(MenuButton)Buttons[count];
-				if(j.Target==ButtonTarget)
+				MenuButton CatalogueButton=(MenuButton)Buttons[count];
+				if(CatalogueButton.Target==ButtonTarget)
 				{
-					return j.Number;
+					return CatalogueButton.Number;
 				}
 				count++;
 			}
@@ -665,73 +665,73 @@ namespace EvneBex
 				return;
 			RegularFormat.Clear();
 			RecentFormat.Clear();
-			bool v=false;
-			ArrayList InputFile=RegularFormat;
-			ArrayList TestFileInput1 = new ArrayList ();
-			string a;
+			bool ReadFailed=false;
+			ArrayList Pages=RegularFormat;
+			ArrayList Lines = new ArrayList ();
+			string Line;
 			StreamReader sr = File.OpenText(ofd.FileName);
-			while ((a = sr.ReadLine()) != null)
+			while ((Line = sr.ReadLine()) != null)
 			{
-				TestFileInput1.Add(a);
+				Lines.Add(Line);
 			}
 			sr.Close();
 			int PageIndex=-1;
 			int ButtonIndex=0;
-			for(int index=0;index<TestFileInput1.Count;index++)
+			for(int index=0;index<Lines.Count;index++)
 			{
 				try
 				{
-					if (TestFileInput1[index].ToString().IndexOf(StringDecoder.DecodeString("",1596395275))>-1)
+					if (Lines[index].ToString().IndexOf(StringDecoder.DecodeString("",1596395275))>-1)
 					{
 						PageIndex=-1;
-						InputFile=RegularFormat;
+						Pages=RegularFormat;
 					}
-					else if (TestFileInput1[index].ToString().IndexOf(StringDecoder.DecodeString("",1060728644))>-1)
+					else if (Lines[index].ToString().IndexOf(StringDecoder.DecodeString("",1060728644))>-1)
 					{
 						PageIndex=-1;
-						InputFile=RecentFormat;
+						Pages=RecentFormat;
 					}
-					else if (TestFileInput1[index].ToString().StartsWith(StringDecoder.DecodeString("",810165996)))
+					else if (Lines[index].ToString().StartsWith(StringDecoder.DecodeString("",810165996)))
 					{
-						string[] PageParts=TestFileInput1[index].ToString().Split(new char[] {'|'});
-						InputFile.Add(new MenuPage2(PageParts[2],InputFile));
-						AddPage(InputFile,InputFile.Count-1);
+						string[] PageParts=Lines[index].ToString().Split(new char[] {'|'});
+						Pages.Add(new MenuPage2(PageParts[2],Pages));
+						AddPage(Pages,Pages.Count-1);
 						PageIndex=PageIndex+1;
 						ButtonIndex=0;
 					}
-					else if (TestFileInput1[index].ToString().StartsWith(StringDecoder.DecodeString("",868187625)))
+					else if (Lines[index].ToString().StartsWith(StringDecoder.DecodeString("",868187625)))
 					{
-						string[] b=TestFileInput1[index].ToString().Split(new char[] {'|'});
-						string TempGoPage="";
-						string Title="";
-						if (b[1].StartsWith(StringDecoder.DecodeString("",1974823815)))
+						string[] ButtonParts=Lines[index].ToString().Split(new char[] {'|'});
+						string GoPage="";
+						string Caption="";
+						if (ButtonParts[1].StartsWith(StringDecoder.DecodeString("",1974823815)))
 						{
-							b[1]=StringDecoder.DecodeString("",1245760899);
+							ButtonParts[1]=StringDecoder.DecodeString("",1245760899);
 						}
-						if (b[1].StartsWith(StringDecoder.DecodeString("",6136278)))
+						if (ButtonParts[1].StartsWith(StringDecoder.DecodeString("",6136278)))
 						{
-							TempGoPage=b[1].Substring(8,b[1].Length-8);
-							b[1]=StringDecoder.DecodeString("",1284507903);
+							GoPage=ButtonParts[1].Substring(8,ButtonParts[1].Length-8);
+							ButtonParts[1]=StringDecoder.DecodeString("",1284507903);
 						}
-						if (b.Length>3)
+						if (ButtonParts.Length>3)
 						{
-							Title=b[3];
-							if (Title.StartsWith(StringDecoder.DecodeString("",1066067291)))
+							Caption=ButtonParts[3];
+							if (Caption.StartsWith(StringDecoder.DecodeString("",1066067291)))
 							{
-								Title=Title.Remove(0,1);
+								Caption=Caption.Remove(0,1);
 							}
-							if (Title.EndsWith(StringDecoder.DecodeString("",1899636860)))
+							if (Caption.EndsWith(StringDecoder.DecodeString("",1899636860)))
 							{
-								Title=Title.Remove(Title.Length-1,1);
+								Caption=Caption.Remove(Caption.Length-1,1);
 							}
 						}
-						SetButton(InputFile,PageIndex,ButtonIndex,GetButtonNumber(b[1]),Title,TempGoPage);
+						SetButton(Pages,PageIndex,ButtonIndex,GetButtonNumber(ButtonParts[1]),Caption,GoPage);
 						ButtonIndex++;
 					}
 				}
 				catch
 				{
-					v=true;
+					ReadFailed=true;
 					break;
 				}
 			}
@@ -740,7 +740,7 @@ namespace EvneBex
 				RecentFormat.Add(new MenuPage2(StringDecoder.DecodeString("",1730929149),RecentFormat));
 				AddPage(RecentFormat,0);
 			}
-			if (v)
+			if (ReadFailed)
 			{
 				MessageBox.Show(StringDecoder.DecodeString("",2070680069),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return;
@@ -802,16 +802,16 @@ namespace EvneBex
 					Application.DoEvents();
 					return;
 				}
-				ButtonEditPressed=((MenuPage2)DisplayedFormat[DragStartPos.PageIndex]).Buttons[DragStartPos.ButtonIndex].Number;
+				DraggedButtonNumber=((MenuPage2)DisplayedFormat[DragStartPos.PageIndex]).Buttons[DragStartPos.ButtonIndex].Number;
 				MenuPreview.DoDragDrop(0,DragDropEffects.Move);
 			}
 		}
 		private void lstButtons_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			ListViewItem s = lstButtons.GetItemAt(e.X,e.Y);
+			ListViewItem Item = lstButtons.GetItemAt(e.X,e.Y);
 			try 
 			{
-				tt.SetToolTip(lstButtons,s.Text);
+				tt.SetToolTip(lstButtons,Item.Text);
 			}
 			catch
 			{
