@@ -74,7 +74,7 @@ namespace EvneBex
 				this.Buttons = new MenuButton[6];
 			}
 		}
-		private partial struct MenuButton
+		private struct MenuButton
 		{
 			public int Number;
 			public string Caption;
@@ -197,10 +197,9 @@ namespace EvneBex
 		}
 		private ButtonHit GetFormPosition()
 		{
-			System.Drawing.Point cpoint=Cursor.Position;
-			System.Drawing.Rectangle CursorBounds=new System.Drawing.Rectangle(MenuPreview.PointToClient(new System.Drawing.Point(cpoint.X,Cursor.Position.Y)), new System.Drawing.Size(1,1));
+			System.Drawing.Rectangle CursorBounds=new System.Drawing.Rectangle(MenuPreview.PointToClient(Cursor.Position), new System.Drawing.Size(1,1));
 			int count=0;
-			MenuPage2 Page = new MenuPage2("",DisplayedFormat);
+			MenuPage2 Page;
 			ButtonHit NewPosition = new ButtonHit(-1,-1);
 			for (;count<DisplayedFormat.Count;count++)
 			{
@@ -219,7 +218,7 @@ namespace EvneBex
 		}
 		private int GetNewPageNumber()
 		{
-			MenuPage2 Page=new MenuPage2("",DisplayedFormat);
+			MenuPage2 Page;
 			int MaxNumber=0;
 			int count=0;
 			for (;count<DisplayedFormat.Count;count++)
@@ -509,12 +508,10 @@ namespace EvneBex
 		}
 		private void cmnuDelete_Click (object sender, System.EventArgs e)
 		{
-			ButtonHit MyArray = MouseDownPos;
-			if (MyArray.PageIndex==-1) return;
-			string TempString=StringDecoder.DecodeString("",705024686);
-			if (MessageBox.Show(TempString+((MenuPage2)DisplayedFormat[MyArray.PageIndex]).Title+StringDecoder.DecodeString("",1844516147),StringDecoder.DecodeString("",937421584),MessageBoxButtons.YesNo ,MessageBoxIcon.Question)==DialogResult.No)
+			if (MouseDownPos.PageIndex==-1) return;
+			if (MessageBox.Show(StringDecoder.DecodeString("",705024686)+((MenuPage2)DisplayedFormat[MouseDownPos.PageIndex]).Title+StringDecoder.DecodeString("",1844516147),StringDecoder.DecodeString("",937421584),MessageBoxButtons.YesNo ,MessageBoxIcon.Question)==DialogResult.No)
 				return;
-			DisplayedFormat.RemoveAt(MyArray.PageIndex);
+			DisplayedFormat.RemoveAt(MouseDownPos.PageIndex);
 			for(int i=0;i<DisplayedFormat.Count;i++)
 			{
 				AddPage(DisplayedFormat,i);
@@ -526,8 +523,7 @@ namespace EvneBex
 		}
 		private void cmnuChangeCaption_Click(object sender, System.EventArgs e)
 		{
-			ButtonHit MyArray = MouseDownPos;
-			if (MyArray.PageIndex==-1)
+			if (MouseDownPos.PageIndex==-1)
 				return;
 			ArrayList Pages;
 			if (lstMenu.Text == StringDecoder.DecodeString("",838000621))
@@ -538,12 +534,11 @@ namespace EvneBex
 			{
 				Pages=RecentFormat;
 			}
-			MenuPage2 MyPage=(MenuPage2)Pages[MyArray.PageIndex];
-			MenuButton EditButton=MyPage.Buttons[MyArray.ButtonIndex];
+			MenuPage2 MyPage=(MenuPage2)Pages[MouseDownPos.PageIndex];
+			MenuButton EditButton=MyPage.Buttons[MouseDownPos.ButtonIndex];
 			TextInputDialog ButtonDialog = new TextInputDialog();
 			ButtonDialog.InputBox.Text = EditButton.Caption;
-			DialogResult Result= ButtonDialog.ShowDialog();
-			if (Result == DialogResult.Cancel)
+			if (ButtonDialog.ShowDialog() == DialogResult.Cancel)
 			{
 				ButtonDialog.Dispose();
 				return;
@@ -552,14 +547,13 @@ namespace EvneBex
 			{
 				EditButton.Caption=ButtonDialog.InputBox.Text.Trim();
 			}
-			MyPage.Buttons[MyArray.ButtonIndex]=EditButton;
+			MyPage.Buttons[MouseDownPos.ButtonIndex]=EditButton;
 			LoadForm();
 		}
 		private void cmnuRenamePage_Click (object sender, System.EventArgs e)
 		{
-			ButtonHit MyArray = MouseDownPos;
-			if (MyArray.PageIndex==-1) return;
-			MenuPage2 Page=(MenuPage2)DisplayedFormat[MyArray.PageIndex];
+			if (MouseDownPos.PageIndex==-1) return;
+			MenuPage2 Page=(MenuPage2)DisplayedFormat[MouseDownPos.PageIndex];
 			NameInputDialog PageDialog = new NameInputDialog();
 			PageDialog.NameBox.Text=Page.Title;
 			if (PageDialog.ShowDialog()==DialogResult.Cancel)
@@ -569,13 +563,13 @@ namespace EvneBex
 			}
 			if(PageDialog.NameBox.Text.Trim()=="")
 			{
-				Page.Title=StringDecoder.DecodeString("",2126556492)+(MyArray.PageIndex+1).ToString();
+				Page.Title=StringDecoder.DecodeString("",2126556492)+(MouseDownPos.PageIndex+1).ToString();
 			}
 			else
 			{
 				Page.Title=PageDialog.NameBox.Text.Trim();
 			}
-			DisplayedFormat[MyArray.PageIndex]=Page;
+			DisplayedFormat[MouseDownPos.PageIndex]=Page;
 			LoadForm();
 		}
 		private void OnClosing (object sender, System.ComponentModel.CancelEventArgs e)
@@ -598,8 +592,7 @@ namespace EvneBex
 			StringFormat sf=new StringFormat();
 			sf.Alignment = StringAlignment.Center;
 			Graphics g=e.Graphics;
-			string s = StringDecoder.DecodeString("",1174654396);
-			g.DrawString(s, this.Font, System.Drawing.Brushes.Black,new System.Drawing.Rectangle(0 ,2,this.btnAdd.Width,btnAdd.Height),sf);
+			g.DrawString(StringDecoder.DecodeString("",1174654396), this.Font, System.Drawing.Brushes.Black,new System.Drawing.Rectangle(0 ,2,this.btnAdd.Width,btnAdd.Height),sf);
 		}
 		private bool CheckForRecentButton()
 		{
